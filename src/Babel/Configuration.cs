@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Xml.Serialization;
 using Babel.Lexer;
@@ -98,7 +99,10 @@ namespace Babel
         /// </summary>
         public static TokenColor CreateColor(string name, COLORINDEX foreground, COLORINDEX background, bool bold, bool strikethrough)
         {
-            colorableItems.Add(new ColorableItem(name, foreground, background, bold, strikethrough));
+            FONTFLAGS fontFlags = FONTFLAGS.FF_DEFAULT;
+            if (bold) fontFlags |= FONTFLAGS.FF_BOLD;
+            if (strikethrough) fontFlags |= FONTFLAGS.FF_STRIKETHROUGH;
+            colorableItems.Add(new ColorableItem(name, name, foreground, background, Color.Empty, Color.Empty, fontFlags));
 
             return (TokenColor) colorableItems.Count;
         }

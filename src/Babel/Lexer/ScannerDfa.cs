@@ -852,10 +852,9 @@ namespace Babel.Lexer
                     MkToken(start, cPos);
                     switch (state)
                     {
-                        // State 0 is reached only through the end-of-input path in NextState, so
-                        // an error token here marks input that ended in the middle of a token.
+                        // State 0 is reached only through the end-of-input path in NextState.
                         case 0:
-                            return (int)Tokens.error;
+                            return (int)Tokens.EOF;
                         case 1:
                         case 43:
                             return (int)Tokens.LEX_WHITE;
