@@ -193,13 +193,13 @@ namespace Babel
             colorableItems.Clear();
             
             VoidTokenColor = CreateColor("Void", Globals.HighlightingOptions.VoidForeColor, Globals.HighlightingOptions.VoidBackColor, false, false);
-            StructTokenColor = CreateColor("Void", Globals.HighlightingOptions.StructForeColor, Globals.HighlightingOptions.StructBackColor, false, false);
-            IfTokenColor = CreateColor("Void", Globals.HighlightingOptions.IfForeColor, Globals.HighlightingOptions.IfBackColor, false, false);
-            ForTokenColor = CreateColor("Void", Globals.HighlightingOptions.ForForeColor, Globals.HighlightingOptions.ForBackColor, false, false);
-            WhileTokenColor = CreateColor("Void", Globals.HighlightingOptions.WhileForeColor, Globals.HighlightingOptions.WhileBackColor, false, false);
-            DefineTokenColor = CreateColor("Void", Globals.HighlightingOptions.DefineForeColor, Globals.HighlightingOptions.DefineBackColor, false, false);
-            ReturnTokenColor = CreateColor("Void", Globals.HighlightingOptions.ReturnForeColor, Globals.HighlightingOptions.ReturnBackColor, false, false);
-            DelimiterTokenColor = CreateColor("Void", Globals.HighlightingOptions.DelimiterForeColor, Globals.HighlightingOptions.DelimiterBackColor, false, false);
+            StructTokenColor = CreateColor("Struct", Globals.HighlightingOptions.StructForeColor, Globals.HighlightingOptions.StructBackColor, false, false);
+            IfTokenColor = CreateColor("If", Globals.HighlightingOptions.IfForeColor, Globals.HighlightingOptions.IfBackColor, false, false);
+            ForTokenColor = CreateColor("For", Globals.HighlightingOptions.ForForeColor, Globals.HighlightingOptions.ForBackColor, false, false);
+            WhileTokenColor = CreateColor("While", Globals.HighlightingOptions.WhileForeColor, Globals.HighlightingOptions.WhileBackColor, false, false);
+            DefineTokenColor = CreateColor("Define", Globals.HighlightingOptions.DefineForeColor, Globals.HighlightingOptions.DefineBackColor, false, false);
+            ReturnTokenColor = CreateColor("Return", Globals.HighlightingOptions.ReturnForeColor, Globals.HighlightingOptions.ReturnBackColor, false, false);
+            DelimiterTokenColor = CreateColor("Delimiter", Globals.HighlightingOptions.DelimiterForeColor, Globals.HighlightingOptions.DelimiterBackColor, false, false);
             // The error colour uses fixed values instead of the options.
             ErrorTokenColor = CreateColor("Error", COLORINDEX.CI_SYSPLAINTEXT_FG, COLORINDEX.CI_USERTEXT_BK, true, false);
             MatrixTokenColor = CreateColor("Matrix", Globals.HighlightingOptions.MatrixForeColor, Globals.HighlightingOptions.MatrixBackColor);

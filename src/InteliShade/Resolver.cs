@@ -80,10 +80,6 @@ namespace InteliShade
 			// tell apart from "no such keyword".
 			_Keywords.Add( new Declaration( "", "SrcAlpha", ft, "SrcAlpha" ) );
 			_Keywords.Add( new Declaration( "", "InvSrcAlpha", ft, "InvSrcAlpha" ) );
-			// The same text added more than once shows up once per copy in the completion list.
-			// GetDescription only ever reaches the first copy.
-			_Keywords.Add( new Declaration( "", "InvSrcAlpha", ft, "InvSrcAlpha" ) );
-			_Keywords.Add( new Declaration( "", "InvSrcAlpha", ft, "InvSrcAlpha" ) );
 
 			
 			_Keywords.Add( new Declaration( "Ambient Light", "AMBIENT", kw, "AMBIENT" ) );
@@ -174,12 +170,9 @@ namespace InteliShade
 			_Keywords.Add( new Declaration( "Tangent", "TANGENT6", kw, "TANGENT6" ) );
 			_Keywords.Add( new Declaration( "Tangent", "TANGENT7", kw, "TANGENT7" ) );
 			_Keywords.Add( new Declaration( "Tessellation factor", "TESSFACTOR", kw, "TESSFACTOR" ) );
-			// The second and fourth arguments differ on this line and the next two, while
-			// everywhere else they are equal. Which of them becomes DisplayText decides what both
-			// lookups match against.
-			_Keywords.Add( new Declaration( "Tessellation factor", "TESSFACTOR0", kw, "TESSFACTOR1" ) );
-			_Keywords.Add( new Declaration( "Tessellation factor", "TESSFACTOR1", kw, "TESSFACTOR2" ) );
-			_Keywords.Add( new Declaration( "Tessellation factor", "TESSFACTOR2", kw, "TESSFACTOR3" ) );
+			_Keywords.Add( new Declaration( "Tessellation factor", "TESSFACTOR0", kw, "TESSFACTOR0" ) );
+			_Keywords.Add( new Declaration( "Tessellation factor", "TESSFACTOR1", kw, "TESSFACTOR1" ) );
+			_Keywords.Add( new Declaration( "Tessellation factor", "TESSFACTOR2", kw, "TESSFACTOR2" ) );
 			_Keywords.Add( new Declaration( "Tessellation factor", "TESSFACTOR3", kw, "TESSFACTOR3" ) );
 			_Keywords.Add( new Declaration( "Tessellation factor", "TESSFACTOR4", kw, "TESSFACTOR4" ) );
 			_Keywords.Add( new Declaration( "Tessellation factor", "TESSFACTOR5", kw, "TESSFACTOR5" ) );
@@ -212,8 +205,7 @@ namespace InteliShade
 			_Keywords.Add( new Declaration( "Converts a floating-point, 4D vector set by a D3DCOLOR to a UBYTE4", "D3DCOLORtoUBYTE4", ic, "D3DCOLORtoUBYTE4"));
 			_Keywords.Add( new Declaration( "Returns the base-e exponential of the x parameter", "exp", ic, "exp"));
 			_Keywords.Add( new Declaration( "The base 2 exponential of the x parameter", "exp2", ic, "exp2"));
-			// The second and fourth arguments differ here: "faceforward" and "forward".
-			_Keywords.Add( new Declaration( "Flips the surface-normal (if needed) to face in a direction opposite to i; returns the result in n", "faceforward", ic, "forward"));
+			_Keywords.Add( new Declaration( "Flips the surface-normal (if needed) to face in a direction opposite to i; returns the result in n", "faceforward", ic, "faceforward"));
 			_Keywords.Add( new Declaration( "Returns the largest integer that is less than or equal to the specified value", "floor", ic, "floor" ) );
 			_Keywords.Add( new Declaration( "Returns the floating-point remainder of x/y", "fmod", ic, "fmod"));
 			_Keywords.Add( new Declaration( "Returns the fractional (or decimal) part of x; which is greater than or equal to 0 and less than 1", "frac", ic, "frac"));
@@ -266,8 +258,7 @@ namespace InteliShade
 			_Keywords.Add( new Declaration( "True or False value", "bool1", dt, "bool1" ) );
 
 			_Keywords.Add( new Declaration( "32-bit signed integer value", "int", dt, "int" ) );
-			// The fourth argument here is "int" rather than "int1".
-			_Keywords.Add( new Declaration( "32-bit signed integer value", "int1", dt, "int" ) );
+			_Keywords.Add( new Declaration( "32-bit signed integer value", "int1", dt, "int1" ) );
 			_Keywords.Add( new Declaration( "32-bit signed integer value containing 2 components", "int2", dt, "int2" ) );
 			_Keywords.Add( new Declaration( "32-bit signed integer value containing 3 components", "int3", dt, "int3" ) );
 			_Keywords.Add( new Declaration( "32-bit signed integer value containing 4 components", "int4", dt, "int4" ) );

@@ -748,13 +748,13 @@ namespace Babel.Lexer
         public override int yylex()
         {
             int tok;
-            // Whitespace and comment tokens, which are numbered above Tokens.EOF, are skipped, so
-            // the parser receives only tokens at or below EOF.
+            // Whitespace and comment tokens, which are numbered above Tokens.maxParseToken, are
+            // skipped, so the parser receives only tokens at or below maxParseToken.
             do
             {
                 tok = Scan();
             }
-            while (tok > (int)Tokens.EOF);
+            while (tok > (int)Tokens.maxParseToken);
             return tok;
         }
 
@@ -860,8 +860,8 @@ namespace Babel.Lexer
                             return (int)Tokens.LEX_WHITE;
                         case 2:
                         // Returning 0 for a newline is meant to act as end of line or end of input
-                        // for the caller. yylex stops as soon as it sees any value at or below
-                        // Tokens.EOF.
+                        // for the caller. yylex returns it, like any value at or below
+                        // Tokens.maxParseToken.
                         case 42:
                             return 0;
                         case 3:
