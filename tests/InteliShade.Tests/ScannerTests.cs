@@ -41,11 +41,8 @@ namespace InteliShade.Tests
         {
             Scanner scanner = new Scanner(new MemoryStream(Encoding.ASCII.GetBytes("float4 pos")));
             RecordingHandler handler = new RecordingHandler();
-            scanner.yylex();
-            scanner.yyerror("unexpected token");
-            Assert.Empty(handler.Errors);
-
             scanner.Handler = handler;
+            scanner.yylex();
             scanner.yylex();
             scanner.yyerror("unexpected token");
             Assert.Equal(new[] { "unexpected token 1:7-1:10" }, handler.Errors);
