@@ -40,7 +40,7 @@ namespace InteliShade
             ((IServiceContainer)this).AddService(typeof(LanguageService), languageService, true);
 
             IOleComponentManager manager = GetService(typeof(SOleComponentManager)) as IOleComponentManager;
-            if (componentID == 0 && manager != null)
+            if (manager != null)
             {
                 OLECRINFO[] info = new OLECRINFO[1];
                 info[0].cbSize = (uint)Marshal.SizeOf(typeof(OLECRINFO));

@@ -32,13 +32,18 @@ namespace InteliShade
             string text = source.GetLine(line);
             int start = Math.Min(col, text.Length);
             int end = start;
-            while (start > 0 && (Char.IsLetterOrDigit(text[start - 1]) || text[start - 1] == '_')) start--;
-            while (end < text.Length && (Char.IsLetterOrDigit(text[end]) || text[end] == '_')) end++;
+            while (start > 0 && IsWordChar(text[start - 1])) start--;
+            while (end < text.Length && IsWordChar(text[end])) end++;
 
             span.iStartLine = span.iEndLine = line;
             span.iStartIndex = start;
             span.iEndIndex = end;
             return resolver.GetDescription(text.Substring(start, end - start));
+        }
+
+        private static bool IsWordChar(char ch)
+        {
+            return Char.IsLetterOrDigit(ch) || ch == '_';
         }
 
         public override Microsoft.VisualStudio.Package.Declarations GetDeclarations(IVsTextView view, int line, int col, TokenInfo info, ParseReason reason)
