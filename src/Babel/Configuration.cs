@@ -246,7 +246,7 @@ namespace Babel
             #endregion
             #region Error/Comment/Block Comment
             ColorToken((int)Tokens.LEX_ERROR, TokenType.Text, ErrorTokenColor, TokenTriggers.None);
-            ColorToken((int)Tokens.LEX_COMMENT, TokenType.Text, CommentTokenColor, TokenTriggers.None);
+            ColorToken((int)Tokens.LEX_COMMENT, TokenType.Comment, CommentTokenColor, TokenTriggers.None);
             #endregion
             #endregion
         }
@@ -322,7 +322,14 @@ namespace Babel
                     //RenderStates
                     Globals.HighlightingOptions.RenderStateForeColor = COLORINDEX.CI_DARKGRAY;
                     Globals.HighlightingOptions.RenderStateBackColor = COLORINDEX.CI_USERTEXT_BK;
-                    Serializer.SerializeXmlFile(AppDomain.CurrentDomain.BaseDirectory + "\\InteliShade.xml", Globals.HighlightingOptions);
+                    // A folder that can't be written keeps the defaults for this session only.
+                    try
+                    {
+                        Serializer.SerializeXmlFile(AppDomain.CurrentDomain.BaseDirectory + "\\InteliShade.xml", Globals.HighlightingOptions);
+                    }
+                    catch (UnauthorizedAccessException)
+                    {
+                    }
                 }
             }
             catch (Exception ex)

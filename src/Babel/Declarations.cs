@@ -3,8 +3,7 @@ using System.Collections.Generic;
 namespace Babel
 {
     /// <summary>
-    /// The completion list Visual Studio shows, over a list of declarations. A null list is an
-    /// empty one, because the resolver returns null for zero or one match.
+    /// The completion list Visual Studio shows, over a list of declarations.
     /// </summary>
     public class Declarations : Microsoft.VisualStudio.Package.Declarations
     {
@@ -12,7 +11,7 @@ namespace Babel
 
         public Declarations(IList<Declaration> declarations)
         {
-            this.declarations = declarations ?? new List<Declaration>();
+            this.declarations = declarations;
         }
 
         public override int GetCount()

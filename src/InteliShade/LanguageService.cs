@@ -100,6 +100,9 @@ namespace InteliShade
 				{
 					int index = 0;
 					int level = 0;
+					// Inside parentheses '<' and '>' compare or shift, as in a loop header, and
+					// neither open nor close a region.
+					int parens = 0;
 					ArrayList al = new ArrayList();
 					// Comments and quoted literals are skipped so that braces or angle brackets
 					// inside them neither open nor close a region.
@@ -137,9 +140,17 @@ namespace InteliShade
 										break;
 								}
 								break;
+							case '(' :
+								parens++;
+								break;
+							case ')' :
+								parens--;
+								break;
 							case '{' :
 							case '<' :
 							{
+								if (ch == '<' && parens > 0)
+									break;
 								// Only the outer three levels get regions, but level still counts
 								// deeper ones so each closing character pairs with its own
 								// opening.
@@ -163,6 +174,8 @@ namespace InteliShade
 							case '}' :
 							case '>' :
 							{
+								if (ch == '>' && parens > 0)
+									break;
 								// A closing character at level 0 makes level -1, and no entry has
 								// that priority.
 								level--;

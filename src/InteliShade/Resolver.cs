@@ -340,9 +340,9 @@ namespace InteliShade
 			_Keywords.Add( new Declaration( "32-bit signed integer value with 4 rows, 4 columns", "int4x4", dt, "int4x4"  ) );
 			
 			_Keywords.Add( new Declaration( "64-bit floating point value with 1 row, 1 column", "double1x1", dt, "double1x1"  ) );
-			_Keywords.Add( new Declaration( "64-bit floating point value with 1 row, 1 column", "double1x2", dt, "double1x2"  ) );
-			_Keywords.Add( new Declaration( "64-bit floating point value with 1 row, 1 column", "double1x3", dt, "double1x3"  ) );
-			_Keywords.Add( new Declaration( "64-bit floating point value with 1 row, 1 column", "double1x4", dt, "double1x4"  ) );
+			_Keywords.Add( new Declaration( "64-bit floating point value with 1 row, 2 columns", "double1x2", dt, "double1x2"  ) );
+			_Keywords.Add( new Declaration( "64-bit floating point value with 1 row, 3 columns", "double1x3", dt, "double1x3"  ) );
+			_Keywords.Add( new Declaration( "64-bit floating point value with 1 row, 4 columns", "double1x4", dt, "double1x4"  ) );
 			_Keywords.Add( new Declaration( "64-bit floating point value with 2 rows, 1 column", "double2x1", dt, "double2x1"  ) );
 			_Keywords.Add( new Declaration( "64-bit floating point value with 2 rows, 2 columns", "double2x2", dt, "double2x2"  ) );
 			_Keywords.Add( new Declaration( "64-bit floating point value with 2 rows, 3 columns", "double2x3", dt, "double2x3"  ) );
@@ -397,17 +397,17 @@ namespace InteliShade
 			
 			_Keywords.Add( new Declaration( "Samples a 1D texture", "tex1D", te, "tex1D" ) );
 			_Keywords.Add( new Declaration( "Samples a 1D texture after biasing the mip level by t.w", "tex1Dbias", te, "tex1Dbias" ) );
-			_Keywords.Add( new Declaration( "Samples a 1D texture using a gradient to select the mip level", "tex1Dqrad", te, "tex1Dqrad" ) );
+			_Keywords.Add( new Declaration( "Samples a 1D texture using a gradient to select the mip level", "tex1Dgrad", te, "tex1Dgrad" ) );
 			_Keywords.Add( new Declaration( "Samples a 1D texture with mipmaps. The mipmap LOD is specified in t.w", "tex1Dlod", te, "tex1Dlod" ) );
 			_Keywords.Add( new Declaration( "Samples a 1D texture using a projective divide; the texture coordinate is divided by t.w before the lookup takes place", "tex1Dproj", te, "tex1Dproj" ) );
 			_Keywords.Add( new Declaration( "Samples a 2D texture", "tex2D", te, "tex2D" ) );
 			_Keywords.Add( new Declaration( "Samples a 2D texture after biasing the mip level by t.w", "tex2Dbias", te, "tex2Dbias" ) );
-			_Keywords.Add( new Declaration( "Samples a 2D texture using a gradient to select the mip level", "tex2Dqrad", te, "tex2Dqrad" ) );
+			_Keywords.Add( new Declaration( "Samples a 2D texture using a gradient to select the mip level", "tex2Dgrad", te, "tex2Dgrad" ) );
 			_Keywords.Add( new Declaration( "Samples a 2D texture with mipmaps. The mipmap LOD is specified in t.w", "tex2Dlod", te, "tex2Dlod" ) );
 			_Keywords.Add( new Declaration( "Samples a 2D texture using a projective divide; the texture coordinate is divided by t.w before the lookup takes place", "tex2Dproj", te, "tex2Dproj" ) );
 			_Keywords.Add( new Declaration( "Samples a 3D texture", "tex3D", te, "tex3D" ) );
 			_Keywords.Add( new Declaration( "Samples a 3D texture after biasing the mip level by t.w", "tex3Dbias", te, "tex3Dbias" ) );
-			_Keywords.Add( new Declaration( "Samples a 3D texture using a gradient to select the mip level", "tex3Dqrad", te, "tex3Dqrad" ) );
+			_Keywords.Add( new Declaration( "Samples a 3D texture using a gradient to select the mip level", "tex3Dgrad", te, "tex3Dgrad" ) );
 			_Keywords.Add( new Declaration( "Samples a 3D texture with mipmaps. The mipmap LOD is specified in t.w", "tex3Dlod", te, "tex3Dlod" ) );
 			_Keywords.Add( new Declaration( "Samples a 3D texture using a projective divide; the texture coordinate is divided by t.w before the lookup takes place", "tex3Dproj", te, "tex3Dproj" ) );
 			_Keywords.Add( new Declaration( "Samples a cube texture", "texCUBE", te, "texCUBE" ) );
@@ -558,12 +558,6 @@ namespace InteliShade
 					if( item.DisplayText.StartsWith( txtAfterCursor ) )
 						retVal.Add( item );
 				}
-
-				// Zero or one match returns null instead of a list. For example, "tex1Dl" matches
-				// only "tex1Dlod" and yields null, so callers must handle a null result as well as
-				// an empty list.
-				if( retVal.Count <= 1 )
-					retVal = null;
 			}
 
 			return retVal;

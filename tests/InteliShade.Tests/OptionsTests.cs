@@ -24,6 +24,15 @@ namespace InteliShade.Tests
         }
 
         [Fact]
+        public void WhereTheOptionsFileCannotBeWrittenTheDefaultsStillApply()
+        {
+            string folder = NewFolder();
+            // A folder in the file's place refuses the write, as a write-protected folder does.
+            Directory.CreateDirectory(OptionsPathIn(folder));
+            Assert.Equal(COLORINDEX.CI_BLUE, VoidForeColorIn(folder));
+        }
+
+        [Fact]
         public void AnOptionsFileGivesItsColours()
         {
             string folder = NewFolder();

@@ -706,7 +706,7 @@ namespace Babel.Lexer
                         return (int)Tokens.INTRIN_0;
 					if (txt.Equals(cmdTex1Dbias))
                         return (int)Tokens.INTRIN_0;
-					if (txt.Equals(cmdTex1Dqrad))
+					if (txt.Equals(cmdTex1Dgrad))
                         return (int)Tokens.INTRIN_0;
 					if (txt.Equals(cmdTex1Dlod))
                         return (int)Tokens.INTRIN_0;
@@ -716,7 +716,7 @@ namespace Babel.Lexer
                         return (int)Tokens.INTRIN_0;
 					if (txt.Equals(cmdTex2Dbias))
                         return (int)Tokens.INTRIN_0;
-					if (txt.Equals(cmdTex2Dqrad))
+					if (txt.Equals(cmdTex2Dgrad))
                         return (int)Tokens.INTRIN_0;
 					if (txt.Equals(cmdTex2Dlod))
                         return (int)Tokens.INTRIN_0;
@@ -726,7 +726,7 @@ namespace Babel.Lexer
                         return (int)Tokens.INTRIN_0;
 					if (txt.Equals(cmdTex3Dbias))
                         return (int)Tokens.INTRIN_0;
-					if (txt.Equals(cmdTex3Dqrad))
+					if (txt.Equals(cmdTex3Dgrad))
                         return (int)Tokens.INTRIN_0;
 					if (txt.Equals(cmdTex3Dlod))
                         return (int)Tokens.INTRIN_0;
