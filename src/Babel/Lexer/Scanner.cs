@@ -160,7 +160,7 @@ namespace Babel.Lexer
                         return (int)Tokens.SEMANTIC;
 					if (txt.Equals(cmdColor3))
                         return (int)Tokens.SEMANTIC;
-					if (txt.Equals(cmdClamp2))
+					if (txt.Equals(cmdCLAMP))
                         return (int)Tokens.SEMANTIC;
 					if (txt.Equals(cmdComparisonFunc))
                         return (int)Tokens.SEMANTIC;
@@ -695,10 +695,7 @@ namespace Babel.Lexer
                         return (int)Tokens.TYPE_1x1;
 					if (txt.Equals(cmdTrunc))
                         return (int)Tokens.INTRIN_0;
-					// Only the exact word texture can reach the return. The extra inequality tests
-					// always pass when the first test has matched, so they do not change the
-					// result.
-					if (txt.Equals(cmdTexture) && !txt.Equals("(texture)") && !txt.Equals("texture;"))
+					if (txt.Equals(cmdTexture))
                         return (int)Tokens.STRING_TYPE;
 					if (txt.Equals(cmdTexture2D))
                         return (int)Tokens.INTRIN_0;
@@ -868,7 +865,7 @@ namespace Babel.Lexer
                         return (int)Tokens.PROFILE;
 					if (txt.Equals(cmdVs_Input))
                         return (int)Tokens.INTRIN_0;
-					if (txt.Equals(cmdVs_Ouput))
+					if (txt.Equals(cmdVs_Output))
                         return (int)Tokens.INTRIN_0;
 					break;
 				case 'w':

@@ -77,7 +77,7 @@ namespace Babel.Lexer
         const string cmdColor1 = "COLOR1";
         const string cmdColor2 = "COLOR2";
         const string cmdColor3 = "COLOR3";
-        const string cmdClamp2 = "CLAMP";
+        const string cmdCLAMP = "CLAMP";
         const string cmdComparisonFunc = "ComparisonFunc";
         const string cmdCullMode = "CullMode";
         const string cmdDot = "dot";
@@ -354,7 +354,7 @@ namespace Babel.Lexer
         const string cmdUint = "uint";
         const string cmdUint1 = "uint1";
         const string cmdUnorm = "unorm";
-        const string cmdVs_Ouput = "VS_OUTPUT";
+        const string cmdVs_Output = "VS_OUTPUT";
         const string cmdVolatile = "volatile";
         const string cmdVoid = "void";
         const string cmdVector = "vector";
@@ -448,13 +448,13 @@ namespace Babel.Lexer
 		new Scanner.Table(0, 0, initial, null), 
 		new Scanner.Table(0, 0, initial, null), 
 		new Scanner.Table(42, 6, initial, new byte[] { 32, initial, initial, initial, initial, 33}), 
-		new Scanner.Table(maxAccept, 10, initial, new byte[] { 31, 31, 31, 31, 31, 31, 31, 31, 31, 31}), 
+		new Scanner.Table(48, 10, initial, new byte[] { 31, 31, 31, 31, 31, 31, 31, 31, 31, 31}), 
 		new Scanner.Table(0, 0, initial, null), 
 		new Scanner.Table(0, 0, initial, null), 
 		new Scanner.Table(61, 1, initial, new byte[] { 30}), 
 		new Scanner.Table(61, 1, initial, new byte[] { 29}), 
 		new Scanner.Table(61, 1, initial, new byte[] { 28}), 
-		new Scanner.Table(maxAccept, 75, initial, new byte[] { 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, initial, initial, initial, initial, initial, initial, initial, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, initial, initial, initial, initial, 27, initial, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27}), 
+		new Scanner.Table(48, 75, initial, new byte[] { 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, initial, initial, initial, initial, initial, initial, initial, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, initial, initial, initial, initial, 27, initial, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27}), 
 		new Scanner.Table(0, 0, initial, null), 
 		new Scanner.Table(0, 0, initial, null), 
 		new Scanner.Table(0, 0, initial, null), 
@@ -462,11 +462,11 @@ namespace Babel.Lexer
 		new Scanner.Table(124, 1, initial, new byte[] { 26}), 
 		new Scanner.Table(0, 0, initial, null), 
 		new Scanner.Table(0, 0, initial, null), 
-		new Scanner.Table(maxAccept, 75, initial, new byte[] { 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, initial, initial, initial, initial, initial, initial, initial, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, initial, initial, initial, initial, 27, initial, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27}), 
+		new Scanner.Table(48, 75, initial, new byte[] { 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, initial, initial, initial, initial, initial, initial, initial, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, initial, initial, initial, initial, 27, initial, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27, 27}), 
 		new Scanner.Table(0, 0, initial, null), 
 		new Scanner.Table(0, 0, initial, null), 
 		new Scanner.Table(0, 0, initial, null), 
-		new Scanner.Table(maxAccept, 10, initial, new byte[] { 31, 31, 31, 31, 31, 31, 31, 31, 31, 31}), 
+		new Scanner.Table(48, 10, initial, new byte[] { 31, 31, 31, 31, 31, 31, 31, 31, 31, 31}), 
 		new Scanner.Table(10, 33, 35, new byte[] { initial, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 35, 36}), 
 		new Scanner.Table(10, 1, 34, new byte[] { initial}), 
 		new Scanner.Table(10, 1, 34, new byte[] { initial}), 
@@ -482,7 +482,7 @@ namespace Babel.Lexer
 		new Scanner.Table(10, 33, 45, new byte[] { 46, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 47}), 
 		new Scanner.Table(10, 33, 45, new byte[] { 44, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 45, 47}), 
 		new Scanner.Table(0, 0, 44, null), 
-		new Scanner.Table(42, 6, 44, new byte[] { 47, 44, 44, 44, 44, maxAccept}), 
+		new Scanner.Table(42, 6, 44, new byte[] { 47, 44, 44, 44, 44, 48}), 
 		new Scanner.Table(0, 0, 44, null), 
 		new Scanner.Table(9, 117, initial, new byte[] { 1, 2, 1, 1, 1, initial, initial, initial, initial, initial, initial, initial, initial, initial, initial, initial, initial, initial, initial, initial, initial, initial, initial, 1, 3, initial, 50, initial, initial, 4, initial, 5, 6, 7, 8, 9, 10, 11, 12, 13, 13, 13, 13, 13, 13, 13, 13, 13, 13, 14, 15, 16, 17, 18, initial, initial, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 20, initial, 21, 22, 19, initial, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 19, 23, 24, 25}), 
 		new Scanner.Table(100, 6, initial, new byte[] { 51, initial, initial, initial, initial, 52}), 
@@ -504,11 +504,10 @@ namespace Babel.Lexer
         /// </summary>
         private int NextState(int qStat)
         {
-            // The value 256 is the end-of-input marker from ScanBuff.EOF, which lies outside the
-            // byte range. In an accepting state other than the start state it returns currentStart
-            // so the pending token is still delivered. Otherwise it returns state 0, which Scan
-            // reports as an error token.
-            if (chr == 256)
+            // ScanBuff.EOF (256) marks the end of input and lies outside the byte range. In an
+            // accepting state other than the start state it returns currentStart so the pending
+            // token is still delivered. Otherwise it returns state 0, which Scan reports as EOF.
+            if (chr == ScanBuff.EOF)
                 return (qStat <= maxAccept && qStat != currentStart) ? currentStart : 0;
             unchecked
             {
@@ -531,7 +530,7 @@ namespace Babel.Lexer
         {
             // At end of input an accepting state returns the start state, so Scan treats the token
             // as complete. The start state, or a non-accepting state, returns 0.
-            if (chr == 256)
+            if (chr == ScanBuff.EOF)
                 return (state <= maxAccept && state != currentStart) ? currentStart : 0;
             unchecked
             {
@@ -992,8 +991,7 @@ namespace Babel.Lexer
         {
             if (scStack.Count > 0)
             {
-                int newSc = scStack.Pop();
-                BEGIN(newSc);
+                BEGIN(scStack.Pop());
             }
         }
 
