@@ -1,12 +1,4 @@
-using System;
 using System.Collections.Generic;
-using System.ComponentModel;
-using System.ComponentModel.Design;
-using System.Windows.Forms;
-using Microsoft.VisualStudio.Package;
-using Microsoft.VisualStudio.OLE.Interop;
-using Microsoft.VisualStudio.Shell.Interop;
-using Microsoft.VisualStudio.TextManager.Interop;
 using Babel;
 
 namespace InteliShade
@@ -519,7 +511,7 @@ namespace InteliShade
 
 			if( null != _Source )
 			{
-				string txtAfterCursor;
+				string prefix;
 
 				// The text runs from the first non-whitespace character of the line up to the
 				// caret column. Leading indentation is therefore never part of the prefix.
@@ -533,8 +525,7 @@ namespace InteliShade
 				{
 					// Only the first character is compared, so any line starting with '/' is
 					// excluded, not only "//".
-					char[] dddd = text.ToCharArray( 0, 1 );
-					if( dddd[0] == '/' )
+					if( text[0] == '/' )
 					{
 						return new List<Declaration>();
 					}
@@ -546,16 +537,16 @@ namespace InteliShade
 
 				// No space at all means the whole scanned text is the prefix being typed.
 				if( i == -1 )
-					txtAfterCursor = text;
+					prefix = text;
 				else
-					txtAfterCursor = text.Substring( i + 1 );
+					prefix = text.Substring( i + 1 );
 
 				foreach( Declaration item in _Keywords )
 				{
 					// StartsWith(string) uses culture-sensitive, case-sensitive comparison, so
 					// "TEX" does not match "tex2D". Matches come back in catalogue order, and
 					// duplicate entries appear more than once.
-					if( item.DisplayText.StartsWith( txtAfterCursor ) )
+					if( item.DisplayText.StartsWith( prefix ) )
 						retVal.Add( item );
 				}
 			}
