@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using System.Runtime.InteropServices;
 using Babel;
-using Babel.Lexer;
-using Babel.Parser;
 using Microsoft.VisualStudio;
 using Microsoft.VisualStudio.Package;
 using Microsoft.VisualStudio.TextManager.Interop;
@@ -76,34 +74,24 @@ namespace InteliShade
 			{
 				case ParseReason.QuickInfo:
 					return new Scope(source);
-				case ParseReason.Check:
-					req.Reason = ParseReason.Check;
-					break;
-				case ParseReason.HighlightBraces:
-					req.Reason = ParseReason.HighlightBraces;
-					break;
-				case ParseReason.MatchBraces:
-					req.Reason = ParseReason.MatchBraces;
-					break;
 				case ParseReason.MemberSelect:
 					req.Reason = ParseReason.CompleteWord;
 					return new Scope(source);
 				case ParseReason.CompleteWord:
-					req.Reason = ParseReason.CompleteWord;
 					return new Scope(source);
 					default:
 					break;
 			}
 			if (source != null )
 			{
-				if (req.Sink.HiddenRegions == true)
+				if (req.Sink.HiddenRegions)
 				{
 					int index = 0;
 					int level = 0;
 					// Inside parentheses '<' and '>' compare or shift, as in a loop header, and
 					// neither open nor close a region.
 					int parens = 0;
-					ArrayList al = new ArrayList();
+					ArrayList openRegions = new ArrayList();
 					// Comments and quoted literals are skipped so that braces or angle brackets
 					// inside them neither open nor close a region.
 					while (index < req.Text.Length)
@@ -166,7 +154,7 @@ namespace InteliShade
 									while (idx >= 0 && Char.IsWhiteSpace(req.Text[idx])) idx--;
 									idx++;
 									source.GetLineIndexOfPosition(idx,out ts.iStartLine,out ts.iStartIndex);
-									al.Add(new TextSpanPriority(ts,level));
+									openRegions.Add(new TextSpanPriority(ts,level));
 								}
 								level++;
 								break;
@@ -181,9 +169,9 @@ namespace InteliShade
 								level--;
 								// Walking backwards lets an entry be removed without skipping the
 								// next one.
-								for (int i = al.Count - 1;  i >= 0; i--)
+								for (int i = openRegions.Count - 1;  i >= 0; i--)
 								{
-									TextSpanPriority tsp = (TextSpanPriority)al[i];
+									TextSpanPriority tsp = (TextSpanPriority)openRegions[i];
 									if (tsp.priority == level)
 									{
 										// The end is index, just past the closing character. Spans
@@ -194,7 +182,7 @@ namespace InteliShade
 											req.Sink.AddHiddenRegion(tsp.span);
 											req.Sink.ProcessHiddenRegions = true;
 										}
-										al.Remove(tsp);
+										openRegions.Remove(tsp);
 									}
 								}
 								break;
