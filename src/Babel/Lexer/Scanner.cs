@@ -184,7 +184,7 @@ namespace Babel.Lexer
                         return (int)Tokens.INTRIN_0;
 					if (txt.Equals(cmdDDY))
                         return (int)Tokens.INTRIN_0;
-					if (txt.Equals(cmdDeterminate))
+					if (txt.Equals(cmdDeterminant))
                         return (int)Tokens.INTRIN_0;
 					if (txt.Equals(cmdDistance))
                         return (int)Tokens.INTRIN_0;

@@ -86,7 +86,7 @@ namespace Babel.Lexer
         const string cmdDegrees = "degrees";
         const string cmdDDX = "ddx";
         const string cmdDDY = "ddy";
-        const string cmdDeterminate = "determinate";
+        const string cmdDeterminant = "determinant";
         const string cmdDistance = "distance";
         const string cmdDEPTH = "DEPTH";
         const string cmdDEPTH0 = "DEPTH0";
